@@ -181,10 +181,9 @@ namespace Tree
                 // Fallback root value when the text is not a valid integer.
                 masterInteger = 50;
             }
-            // The new tree starts with tegneHastigher at its default of 10 until the slider moves,
-            // because the slider value is not copied here.
             intTree = new Tree();
             intTree.modtagGUI(pictureBox1, this);
+            trackBar1_Scroll(null, null);
             int[] int0 = { masterInteger };
 
             PopulateTree(int0, intTree, "intTree");
