@@ -49,7 +49,7 @@ namespace Tree.Tests
                 Assert.Equal(Sample.OrderBy(v => v), TreeWalk.Values(form.intTree));
                 Assert.False(Find<Button>(form, "btnStart").Visible);
                 foreach (string name in new[] { "btnNy", "txtNy", "btnRandom", "btnDeleteTree", "btnSlet", "trackBar1", "lblTrackbar" })
-                    Assert.True(form.Controls.Find(name, true).Single().Visible, name);
+                    Assert.True(Find<Control>(form, name).Visible, name);
             }
         }
 
