@@ -552,7 +552,8 @@ namespace Tree
 
 
         public void PaintTree() {
-            // Needs modtagGUI to have run first, since bmp is created there.
+            // Needs modtagGUI to have run first, since bmp and the first gTree are created there.
+            gTree.Dispose();
             gTree = Graphics.FromImage(bmp);
             gTree.Clear(Color.White);
 
@@ -596,9 +597,11 @@ namespace Tree
         }
         public void drawCircle(TreeNode n) {
             gTree.DrawEllipse(pen1, n.posX, n.posY, 30, 30);
+            drawFont.Dispose();
             drawFont = new Font("Arial", 12);
             gTree.DrawString(n.Data.ToString(), drawFont, drawBrush, n.posX + 2, n.posY + 4);
 
+            drawFont.Dispose();
             drawFont = new Font("Arial", 8);
 
             //Afstand

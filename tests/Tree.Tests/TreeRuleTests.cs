@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,6 +17,11 @@ namespace Tree.Tests
             tree.modtagGUI(new PictureBox { Width = 1000, Height = 600 }, null);
             foreach (int value in values) tree.InsertNode(value);
             return tree;
+        }
+
+        static object Field(Tree tree, string name)
+        {
+            return typeof(Tree).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
         }
 
         // Each shape puts 50 in one of delete's branches: a leaf; only a right child; a left child
@@ -88,8 +96,13 @@ namespace Tree.Tests
             Tree tree = Build(50, 25, 75, 12, 37, 90, 6, 20, 80);
             tree.tegneHastigher = 9;
             tree.TopDownXandYposition();
+            Graphics graphics = (Graphics)Field(tree, "gTree");
+            Font font = (Font)Field(tree, "drawFont");
             tree.PaintTree();
 
+            // The Graphics and Font that painting replaces are let go, not left holding a handle.
+            Assert.Throws<ArgumentException>(() => graphics.Clear(Color.White));
+            Assert.Throws<ArgumentException>(() => font.ToHfont());
             List<TreeNode> nodes = new List<TreeNode> { tree.root };
             for (int i = 0; i < nodes.Count; i++)
             {
