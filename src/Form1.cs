@@ -35,7 +35,7 @@ namespace Tree
         {
           
 
-            int[] int1 = { 38, 32, 21, 36, 70, 80, 40, 44, 48, 52, 22, 23, 24 };
+            int[] sampleValues = { 38, 32, 21, 36, 70, 80, 40, 44, 48, 52, 22, 23, 24 };
 
            intTree = new Tree();
             intTree.modtagGUI(pictureBox1, this);
@@ -44,7 +44,7 @@ namespace Tree
             // slider's starting 200 into tegneHastigher.
             trackBar1_Scroll(null, null);
 
-            PopulateTree(int1, intTree, "intTree");
+            PopulateTree(sampleValues, intTree, "intTree");
               
         }
 
@@ -69,7 +69,7 @@ namespace Tree
                        
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btnStart_Click(object sender, System.EventArgs e)
         {
             btnStart.Visible = false;
             trackBar1.Visible = true;
@@ -111,12 +111,12 @@ namespace Tree
             if (tjek)
             {
 
-                TreeNode ff = intTree.delete(insertInt);
+                TreeNode slettet = intTree.delete(insertInt);
                 intTree.TopDownXandYposition();
                 intTree.PaintTree();       
                 intTree.PaintTree();
 
-                if (ff != null)
+                if (slettet != null)
                 {
                                      }
 
@@ -130,7 +130,7 @@ namespace Tree
             }
         }
 
-        private void button1_Click_1(object sender, System.EventArgs e)
+        private void btnNy_Click(object sender, System.EventArgs e)
         {
             bool tjek = false;
             int insertInt = 0;
@@ -184,9 +184,9 @@ namespace Tree
             intTree = new Tree();
             intTree.modtagGUI(pictureBox1, this);
             trackBar1_Scroll(null, null);
-            int[] int0 = { masterInteger };
+            int[] rootValues = { masterInteger };
 
-            PopulateTree(int0, intTree, "intTree");
+            PopulateTree(rootValues, intTree, "intTree");
         }
 
 
@@ -258,7 +258,7 @@ namespace Tree
             this.btnStart.TabIndex = 0;
             this.btnStart.Text = "Start";
             this.btnStart.UseVisualStyleBackColor = true;
-            this.btnStart.Click += new System.EventHandler(this.button1_Click);
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
             // 
             // pictureBox1
             // 
@@ -278,7 +278,7 @@ namespace Tree
             this.btnNy.Text = "Indsæt";
             this.btnNy.UseVisualStyleBackColor = true;
             this.btnNy.Visible = false;
-            this.btnNy.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnNy.Click += new System.EventHandler(this.btnNy_Click);
             // 
             // txtNy
             // 
