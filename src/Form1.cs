@@ -102,9 +102,8 @@ namespace Tree
                 insertInt = System.Convert.ToInt32(txtNy.Text);
                 tjek = true;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string ss = ex.ToString();
                 txtNy.Text = "";
             }
 
@@ -140,9 +139,8 @@ namespace Tree
                 insertInt = System.Convert.ToInt32(txtNy.Text);
                 tjek = true;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string ss = ex.ToString();
                 txtNy.Text = "";
             }
 
@@ -173,11 +171,10 @@ namespace Tree
             int masterInteger;
             try
             {
-                masterInteger = System.Convert.ToInt32(txtNy.Text);;
+                masterInteger = System.Convert.ToInt32(txtNy.Text);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string ss = ex.ToString();
                 // Fallback root value when the text is not a valid integer.
                 masterInteger = 50;
             }

@@ -127,10 +127,9 @@ namespace Tree
                 // Only a right child: it moves up into tn's place with its whole subtree.
                 if (tn.LeftNode == null && tn.RightNode != null) {
                     if (tn == root) {
-                        TreeNode noden1 = null;
                         TreeNode højreNode = tn.RightNode;
                         root = højreNode;
-                        højreNode.Parrent = noden1;
+                        højreNode.Parrent = null;
 
                         return;
                     }
