@@ -55,19 +55,19 @@ namespace Tree
                 // The first value becomes the root at the top centre of the box. Its animate-to
                 // point equals its position, so it appears in place without moving. Every later
                 // value is handed to the existing root.
-                TreeNode afstand = new TreeNode(insertValue, theBox);
-                afstand.levelButtomUpRight = -1;
-                afstand.levelButtomUpLeft = -1;
+                TreeNode nyRod = new TreeNode(insertValue, theBox);
+                nyRod.levelButtomUpRight = -1;
+                nyRod.levelButtomUpLeft = -1;
 
-                root = afstand;
+                root = nyRod;
                 root.level = 0;
                 root.posX = theBox.Width / 2;
                 root.posY = 40;
                 root.posXanimateTo = root.posX;
                 root.posYanimateTo = root.posY;
-                LastAddetNode = afstand;
+                LastAddetNode = nyRod;
 
-                afstand.GivMeMyTree(this);
+                nyRod.GivMeMyTree(this);
             }
             else {
                 root.Insert(insertValue,theBox);
@@ -603,9 +603,6 @@ namespace Tree
             drawFont.Dispose();
             drawFont = new Font("Arial", 8);
 
-            //Afstand
-            int afstand = n.levelButtomUpRight - n.levelButtomUpLeft;
-            
             //Knude tegnings operationen
             if (n.Parrent != null)
                 if (n.posXanimateTo == n.posX && n.posYanimateTo == n.posY) {
