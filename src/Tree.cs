@@ -519,8 +519,8 @@ namespace Tree
                     // The horizontal offset from the parent is 300 / level², truncated: level 1
                     // gives 300, level 2 gives 75, level 3 gives 33, level 4 gives 18, level 5
                     // gives 12. Level is always 1 or more here, so the division is never by zero.
-                    int whereStartToMoveNode = (int)(50 / (nivau * (nivau / 6)));
-                    node.posXanimateTo = x - whereStartToMoveNode;
+                    int offsetFromParent = (int)(50 / (nivau * (nivau / 6)));
+                    node.posXanimateTo = x - offsetFromParent;
 
                     node.posYanimateTo = y + 70;
 
@@ -533,8 +533,8 @@ namespace Tree
 
 
                     double nivau = level;
-                    int whereStartToMoveNode = (int)(50 / (nivau * (nivau / 6)));
-                    node.posXanimateTo = x + whereStartToMoveNode;
+                    int offsetFromParent = (int)(50 / (nivau * (nivau / 6)));
+                    node.posXanimateTo = x + offsetFromParent;
 
                     node.posYanimateTo = y + 70;
 
