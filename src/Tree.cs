@@ -600,9 +600,6 @@ namespace Tree
             drawFont = new Font("Arial", 12);
             gTree.DrawString(n.Data.ToString(), drawFont, drawBrush, n.posX + 2, n.posY + 4);
 
-            drawFont.Dispose();
-            drawFont = new Font("Arial", 8);
-
             //Knude tegnings operationen
             if (n.Parrent != null)
                 if (n.posXanimateTo == n.posX && n.posYanimateTo == n.posY) {
